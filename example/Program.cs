@@ -8,6 +8,8 @@ public static class Program
     public static Meny Menu;
     public static Player Hero;
 
+    static Program() => SceneManager.build = Load;
+
     public static void Load(int scene)
     {
         (Menu, Hero) = (new GameObject().AddComponent<Meny>(), null);
@@ -42,7 +44,6 @@ public static class Program
 
     public static void Main()
     {
-        SceneManager.build = Load;
         SceneManager.LoadScene(0);
         while (System.Console.ReadLine() is { } line)
         {

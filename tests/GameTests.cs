@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 using static Program;
 
@@ -8,8 +7,8 @@ public class GameTests
 {
     public GameTests()
     {
-        SceneManager.build = Load;
-        SceneManager.LoadScene(1);
+        GameObject.scene.Clear();
+        Load(1);
         Hero.rb.position = new(200, 0); // far from the spawn area
     }
 
@@ -20,7 +19,7 @@ public class GameTests
     [Fact]
     public void BotsCloseInAndTheHeroShootsOne()
     {
-        Frames(1);
+        Assert.EndsWith(" 1", Frames(1));
         Bot.position = new(200, 50, 0);
         Assert.EndsWith(" 30", Frames(30));
         Assert.Equal("200 49.44", $"{Bot.position.x:0.##} {Bot.position.y:0.##}");
