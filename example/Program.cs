@@ -1,4 +1,4 @@
-// The start: plays the Unity engine's part on the stand-in of stubs/.
+// The start: plays the Unity engine's part.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -8,10 +8,11 @@ public static class Program
     public static Meny Menu;
     public static Player Hero;
 
-    static Program() => SceneManager.build = Load;
+    static Program() => SceneManager.LoadScene = Load;
 
     public static void Load(int scene)
     {
+        GameObject.scene.Clear();
         (Menu, Hero) = (new GameObject().AddComponent<Meny>(), null);
         if (scene == 1)
         {
@@ -44,7 +45,7 @@ public static class Program
 
     public static void Main()
     {
-        SceneManager.LoadScene(0);
+        Load(0);
         while (System.Console.ReadLine() is { } line)
         {
             System.Console.WriteLine(Step(line));

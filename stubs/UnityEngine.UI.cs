@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine's UI and scenes.
+// A plain stand-in for the Unity engine's UI and scenes; the host hands in its scene loader.
 namespace UnityEngine.UI
 {
     public class Scrollbar : Component { public float size; }
@@ -6,13 +6,5 @@ namespace UnityEngine.UI
 
 namespace UnityEngine.SceneManagement
 {
-    public static class SceneManager
-    {
-        public static System.Action<int> build;
-        public static void LoadScene(int index)
-        {
-            GameObject.scene.Clear();
-            build(index);
-        }
-    }
+    public static class SceneManager { public static System.Action<int> LoadScene; }
 }
