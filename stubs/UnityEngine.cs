@@ -1,21 +1,16 @@
 // A plain stand-in for the Unity engine: what src/ calls, flat in 2D.
+global using Vector2 = UnityEngine.Vector3;
 using System.Collections.Generic;
 using static System.MathF;
 using static System.Reflection.BindingFlags;
 
 namespace UnityEngine;
 
-public record struct Vector2(float x, float y)
-{
-    public static Vector2 operator +(Vector2 a, Vector2 b) => new(a.x + b.x, a.y + b.y);
-    public static Vector2 operator -(Vector2 a, Vector2 b) => a + b * -1;
-    public static Vector2 operator *(Vector2 a, float f) => new(a.x * f, a.y * f);
-    public static implicit operator Vector2(Vector3 v) => new(v.x, v.y);
-}
-
-public record struct Vector3(float x, float y, float z)
+// A Vector2 is a Vector3 whose z goes unused.
+public record struct Vector3(float x, float y, float z = 0)
 {
     public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
+    public static Vector3 operator -(Vector3 a, Vector3 b) => a + b * -1;
     public static Vector3 operator *(Vector3 a, float f) => new(a.x * f, a.y * f, a.z * f);
 }
 
@@ -32,7 +27,7 @@ public static class GUI { public static void Box(Rect rect, string text) => Syst
 public static class Input
 {
     public static string[] typed;
-    public static Vector3 mousePosition => new(float.Parse(typed[2]), float.Parse(typed[3]), 0);
+    public static Vector3 mousePosition => new(float.Parse(typed[2]), float.Parse(typed[3]));
     public static float GetAxisRaw(string axis) => float.Parse(typed[axis == "Horizontal" ? 0 : 1]);
     public static bool GetKeyDown(string key) => typed[^1] == key;
 }
@@ -55,7 +50,7 @@ public class Object
 
 public class GameObject : Object
 {
-    static HashSet<GameObject> started = new();
+    bool started;
     public string tag;
     public List<Component> components = new();
     public Transform transform => (Transform)components[0];
@@ -69,7 +64,7 @@ public class GameObject : Object
     public void SendMessage(string name, params object[] arguments) => (scene.Contains(this) ? components : []).ForEach(c => c.GetType().GetMethod(name, Instance | Public | NonPublic)?.Invoke(c, arguments));
 
     // Run by the host.
-    public static void Frame() => System.Array.ForEach(new[] { "Start", "Update", "OnGUI", "FixedUpdate", "OnMeet" }, name => scene.FindAll(o => name != "Start" || started.Add(o)).ForEach(o => o.SendMessage(name)));
+    public static void Frame() => System.Array.ForEach("Start Update OnGUI FixedUpdate OnMeet".Split(), name => scene.FindAll(o => name != "Start" || !o.started && (o.started = true)).ForEach(o => o.SendMessage(name)));
 }
 
 public class Component : Object { public GameObject gameObject; public Transform transform => gameObject.transform; }
@@ -84,9 +79,9 @@ public class Transform : Component
 {
     public Vector3 position;
     public Quaternion rotation;
-    public Vector3 up => new(-Sin(rotation.z / Mathf.Rad2Deg), Cos(rotation.z / Mathf.Rad2Deg), 0);
+    public Vector3 up => new(-Sin(rotation.z * PI / 180), Cos(rotation.z * PI / 180));
     public void Rotate(float x, float y, float z) => rotation.z += z;
-    public void Translate(float x, float y, float z) => position += new Vector3(up.y, -up.x, 0) * x + up * y;
+    public void Translate(float x, float y, float z) => position += new Vector3(up.y, -up.x) * x + up * y;
 }
 
 public class Rigidbody2D : Collider2D
@@ -94,7 +89,7 @@ public class Rigidbody2D : Collider2D
     public Vector2 velocity;
     public float mass = 1;
     Vector2? moveTo;
-    public Vector2 position { get => transform.position; set => transform.position = new(value.x, value.y, 0); }
+    public Vector2 position { get => transform.position; set => transform.position = value with { z = 0 }; }
     public float rotation { get => transform.rotation.z; set => transform.rotation = new(value); }
     public void MovePosition(Vector2 position) => moveTo = position;
     public void AddForce(Vector2 force, ForceMode2D mode) => velocity += force * (1 / mass);
@@ -104,7 +99,7 @@ public class Rigidbody2D : Collider2D
     {
         foreach (var other in scene.ConvertAll(o => o.GetComponent<Rigidbody2D>() ?? this))
         {
-            if (other != this && position - other.position is var (x, y) && x * x + y * y < 1)
+            if (other != this && position - other.position is var (x, y, _) && x * x + y * y < 1)
             {
                 gameObject.SendMessage("OnTriggerEnter2D", other);
                 gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(other.gameObject));
