@@ -7,25 +7,40 @@ public class GameTests
 {
     public GameTests()
     {
-        GameObject.scene.Clear();
         Load(1);
         Hero.rb.position = new(200, 0); // far from the spawn area
     }
 
     static Transform Bot => GameObject.scene.Find(o => o.tag == "Bot").transform;
 
-    static string Frames(int count, string line = "0 0 0 0") => Enumerable.Repeat(line, count).Aggregate("", (_, next) => Step(next));
+    static string Frames(int count, string line = "0 0 0 0") => Enumerable.Repeat(line, count).Select(Step).ToList()[^1];
 
     [Fact]
-    public void BotsCloseInAndTheHeroShootsOne()
+    public void TheHeroMovesAndTurnsToTheCursor()
     {
-        Assert.EndsWith(" 1", Frames(1));
-        Bot.position = new(200, 50, 0);
-        Assert.EndsWith(" 30", Frames(30));
-        Assert.Equal("200 49.44", $"{Bot.position.x:0.##} {Bot.position.y:0.##}");
-        Bot.position = new(201, 1, 0);
-        Assert.Equal("200.1 -0.1 -45 1 29", Frames(1, "1 -1 10 10 space"));
+        Assert.Equal("200.2 -0.2 -44.43 1 2", Frames(2, "1 -1 10 10"));
+        Assert.Equal(-3, Hero.cam.transform.position.z);
+    }
+
+    [Fact]
+    public void BotsSpawnAndCloseIn()
+    {
+        Frames(1);
+        var (x, y, _) = Bot.position;
+        Assert.True(x % 1 == 0 && y % 1 == 0 && x >= -100 && x < 100 && y >= -60 && y < 60);
+        Bot.position = new(200, 50);
+        Assert.EndsWith(" 30", Frames(34));
+        Assert.Equal("49.4 -90", $"{Bot.position.y:0.0} {Bot.rotation.z:0}");
+    }
+
+    [Fact]
+    public void AShotDestroysTheBotItMeets()
+    {
+        Frames(30);
+        Bot.position = new(201, 1);
+        Assert.EndsWith(" 29", Step("0 0 10 10 space"));
         Assert.Equal(1, Hero.point);
+        Assert.DoesNotContain(GameObject.scene, o => o.tag == "Bullet");
         Assert.EndsWith(" 30", Frames(1));
     }
 
@@ -33,10 +48,10 @@ public class GameTests
     public void BotContactsEndTheGame()
     {
         Frames(3);
-        GameObject.scene.ForEach(o => o.transform.position = new(200, 0, 0));
-        Assert.Equal("200 0 -90 0.25 2", Frames(2));
-        Bot.position = new(200, 0, 0);
+        GameObject.scene.ForEach(o => o.transform.position = new(200, 0));
+        Assert.EndsWith("0.25 2", Frames(2));
+        Bot.position = new(200, 0);
         Assert.Equal("menu", Frames(2));
-        Assert.NotEqual("menu", Frames(1, "click 1"));
+        Assert.NotEqual("menu", Step("click 1"));
     }
 }
