@@ -79,7 +79,7 @@ public class Transform : Component
 {
     public Vector3 position;
     public Quaternion rotation;
-    public Vector3 up => new(-Sin(rotation.z * PI / 180), Cos(rotation.z * PI / 180));
+    public Vector3 up => new(-Sin(rotation.z / Mathf.Rad2Deg), Cos(rotation.z / Mathf.Rad2Deg));
     public void Rotate(float x, float y, float z) => rotation.z += z;
     public void Translate(float x, float y, float z) => position += new Vector3(up.y, -up.x) * x + up * y;
 }
