@@ -19,7 +19,7 @@ public class Bot1Script : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        this.gameObject.transform.Translate(1 * Time.fixedDeltaTime, 0, 0);
+        this.gameObject.transform.Translate(1 * Time.deltaTime, 0, 0);
         Vector2 lookDir = player.GetComponent<Rigidbody2D>().position - rb.position;
         float angle2 = Mathf.Atan2(lookDir.y, lookDir.x) * Mathf.Rad2Deg + 0f;
         rb.rotation = angle2;

@@ -37,7 +37,7 @@ public class Player : MonoBehaviour
 
         mousePos = cam.ScreenToWorldPoint(Input.mousePosition);
 
-        rb.MovePosition(rb.position + movement * moveSpeed * Time.fixedDeltaTime);
+        rb.MovePosition(rb.position + movement * moveSpeed * Time.deltaTime);
 
         Vector2 lookDir = mousePos - rb.position;
         // The -90 turns the sprite's up axis toward the cursor, since shots are pushed along

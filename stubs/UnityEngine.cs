@@ -18,7 +18,7 @@ public record struct Quaternion(float z) { public static Quaternion Euler(float 
 public record struct Rect(float x, float y, float width, float height);
 public record Collision2D(GameObject gameObject);
 public enum ForceMode2D { Impulse }
-public static class Time { public static float fixedDeltaTime = 0.02f; }
+public static class Time { public static float deltaTime = 0.02f, fixedDeltaTime = 0.02f; }
 public static class Mathf { public const float Rad2Deg = 180 / PI; public static float Atan2(float y, float x) => System.MathF.Atan2(y, x); }
 public static class Random { public static int Range(int min, int max) => System.Random.Shared.Next(min, max); }
 public static class GUI { public static void Box(Rect rect, string text) => System.Console.WriteLine(text); }
@@ -37,7 +37,7 @@ public class Object
     public static List<GameObject> scene = new();
     public static void Destroy(GameObject gameObject) => scene.Remove(gameObject);
 
-    public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+    public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation)
     {
         var source = original as GameObject ?? (original as Component).gameObject;
         var copy = new GameObject { tag = source.tag, components = source.components.ConvertAll(c => (Component)c.MemberwiseClone()) };

@@ -8,7 +8,8 @@ public class GameTests
     public GameTests()
     {
         Load(1);
-        Hero.rb.position = new(200, 0); // far from the spawn area
+        Time.deltaTime = 0.01f;
+        Hero.rb.position = new(200, 0);
     }
 
     static Transform Bot => GameObject.scene.Find(o => o.tag == "Bot").transform;
@@ -18,7 +19,7 @@ public class GameTests
     [Fact]
     public void TheHeroMovesAndTurnsToTheCursor()
     {
-        Assert.Equal("200.2 -0.2 -44.43 1 2", Frames(2, "1 -1 10 10"));
+        Assert.Equal("200.1 -0.1 -44.71 1 2", Frames(2, "1 -1 10 10"));
         Assert.Equal(-3, Hero.cam.transform.position.z);
     }
 
@@ -30,7 +31,7 @@ public class GameTests
         Assert.True(x % 1 == 0 && y % 1 == 0 && x >= -100 && x < 100 && y >= -60 && y < 60);
         Bot.position = new(200, 50);
         Assert.EndsWith(" 30", Frames(34));
-        Assert.Equal("49.4 -90", $"{Bot.position.y:0.0} {Bot.rotation.z:0}");
+        Assert.Equal("49.7 -90", $"{Bot.position.y:0.0} {Bot.rotation.z:0}");
     }
 
     [Fact]
