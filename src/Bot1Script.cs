@@ -21,8 +21,8 @@ public class Bot1Script : MonoBehaviour
     {
         this.gameObject.transform.Translate(1 * Time.deltaTime, 0, 0);
         Vector2 lookDir = player.GetComponent<Rigidbody2D>().position - rb.position;
-        float angle2 = Mathf.Atan2(lookDir.y, lookDir.x) * Mathf.Rad2Deg + 0f;
-        rb.rotation = angle2;
+        float angle = Mathf.Atan2(lookDir.y, lookDir.x) * Mathf.Rad2Deg + 0f;
+        rb.rotation = angle;
 
     }
 

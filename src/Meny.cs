@@ -6,8 +6,8 @@ using UnityEngine.SceneManagement;
 
 public class Meny : MonoBehaviour
 {
-    public void ChangeScenes(int numberScenes)
+    public void ChangeScenes(int sceneIndex)
     {
-        SceneManager.LoadScene(numberScenes);
+        SceneManager.LoadScene(sceneIndex);
     }
 }
