@@ -17,10 +17,10 @@ public class SpawnBotScript : MonoBehaviour
     {
         if (currentCount < max)
         {
-            Vector3 v3 = new Vector3(Random.Range(-100, 100), Random.Range(-60, 60), 0);
-            Quaternion quar = Quaternion.Euler(0, 90, 90);
+            Vector3 position = new Vector3(Random.Range(-100, 100), Random.Range(-60, 60), 0);
+            Quaternion rotation = Quaternion.Euler(0, 90, 90);
 
-            Instantiate(Drone, v3, quar);
+            Instantiate(Drone, position, rotation);
 
             currentCount++;
         }
